@@ -1,0 +1,7 @@
+internal class ILLicenseModule
+{
+    public ILLicenseModule()
+    {
+        Runtime.Bootstrap.Initializer.Initialize();
+    }
+}
