@@ -171,6 +171,8 @@ namespace TA.CustomControls
             }
         }
 
+        private delegate void SetPathTextDelegate(string path);
+
         private void SetSelectedPath(string path)
         {
              txtAABrowsePath.Text = path;
