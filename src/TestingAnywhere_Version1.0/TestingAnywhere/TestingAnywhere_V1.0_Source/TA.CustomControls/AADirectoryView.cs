@@ -165,7 +165,7 @@ namespace TA.CustomControls
 
                 if (Nodes[0].Nodes[index].Text.ToUpper().Equals("ICON"))
                 {
-                    Nodes[0].Nodes[index].Nodes.Remove(Nodes[0].Nodes[index]);
+                    Nodes[0].Nodes.Remove(Nodes[0].Nodes[index]);
                 }
             }
         }
