@@ -31,6 +31,7 @@ namespace TA.CustomControls.Tests
                 var error = Assert.Throws<TypeInitializationException>(() => control.Item1());
                 Assert.Equal(control.Item2, Assert.IsType<LicenseException>(error.InnerException).LicensedType);
             }
+            // Under Mono a refused control leaves an allocated object behind: finalize it here.
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
