@@ -150,6 +150,8 @@ namespace TA.CustomControls
 			base.OnPaint (e);
 			//Define graphics object..
 			Graphics g = e.Graphics;
+			//Define pen..
+			Pen p = new Pen(this.outerBorderColor,1);
 			try
 			{
 				//Check backcolor..
@@ -166,8 +168,6 @@ namespace TA.CustomControls
 				//Draw area of panel..
 				//Set Smoothing mode..
 				g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-				//Define pen..
-				Pen p = new Pen(this.outerBorderColor,1);
 				//Check rounded property..
 				if(isRoundedPanel == true)
 				{
@@ -185,7 +185,7 @@ namespace TA.CustomControls
 			finally
 			{
 				//Dispose object..
-				g.Dispose();
+				p.Dispose();
 			}//finally
 		}//OnPaint
 
@@ -223,6 +223,7 @@ namespace TA.CustomControls
 				g.FillPath(sb,gp);
 				//Draw path..
 				g.DrawPath(p,gp);
+				gp.Dispose();
 			}//if
 			else
 			{
@@ -230,6 +231,7 @@ namespace TA.CustomControls
 				g.FillRectangle(sb,r);
 				g.DrawRectangle(p,r);
 			}//else
+			sb.Dispose();
 		}//DrawRoundedRectangle
 
 		#endregion
