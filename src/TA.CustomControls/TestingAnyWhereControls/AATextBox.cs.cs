@@ -119,7 +119,7 @@ namespace TA.CustomControls
         return;
       Form form = new Form();
       Form obj1 = (Form) this.F2Form;
-      if (string.IsNullOrEmpty(obj1.ToString()))
+      if (obj1.IsDisposed || string.IsNullOrEmpty(obj1.ToString()))
         return;
       form = obj1;
       form.Show();
