@@ -422,7 +422,7 @@ namespace TA.CustomControls
             openBrowse.Multiselect = MultiSelect;
             if (MultiSelect == false)
             {
-                openBrowse.CheckFileExists = openBrowse.CheckPathExists = IsToAllowNonExistFile;
+                openBrowse.CheckFileExists = openBrowse.CheckPathExists = !IsToAllowNonExistFile;
             }
             else
             {
