@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +23,15 @@ namespace TA.CustomControls.Tests
         {
             Directory.Delete(root, true);
         }
+
+        [DllImport("libc")]
+        private static extern int chmod(string path, int mode);
+
+        [DllImport("libc")]
+        private static extern int geteuid();
+
+        [DllImport("libc")]
+        private static extern int seteuid(int euid);
 
         private static string[] Texts(TreeNodeCollection nodes)
         {
@@ -46,6 +56,33 @@ namespace TA.CustomControls.Tests
                 Assert.Equal(new[] { "inner" }, Texts(top.Nodes.Cast<TreeNode>().Single(node => node.Text == "beta").Nodes));
                 Assert.Equal(2, view.ImageList.Images.Count);
                 Assert.Equal(new[] { "folder-16.ico", "folder_16_open.ico" }, view.ImageList.Images.Keys.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void FillTreeViewShowsAFolderThatCannotBeListedWithoutSubFolders()
+        {
+            string locked = Path.Combine(root, "beta", "locked");
+            Directory.CreateDirectory(Path.Combine(locked, "inner"));
+            chmod(locked, 0);
+            // Root may list any folder: fill the tree as the user nobody.
+            bool asRoot = geteuid() == 0;
+            try
+            {
+                using (var view = new AADirectoryView { DefaultDirectory = root })
+                {
+                    if (asRoot) seteuid(65534);
+                    view.FillTreeView();
+
+                    TreeNode beta = view.Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "beta");
+                    Assert.Equal(new[] { "inner", "locked" }, Texts(beta.Nodes));
+                    Assert.Empty(beta.Nodes.Cast<TreeNode>().Single(node => node.Text == "locked").Nodes);
+                }
+            }
+            finally
+            {
+                if (asRoot) seteuid(0);
+                chmod(locked, Convert.ToInt32("755", 8));
             }
         }
 

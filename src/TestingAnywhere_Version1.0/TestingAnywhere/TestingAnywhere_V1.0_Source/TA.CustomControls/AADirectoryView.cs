@@ -128,7 +128,16 @@ namespace TA.CustomControls
             {
                 DirectoryInfo subDirectory = subDirectories[index];
                 node = new TreeNode();
-                if (subDirectory.GetDirectories().Length > 0)
+                bool hasSubDirectories = false;
+                try
+                {
+                    hasSubDirectories = subDirectory.GetDirectories().Length > 0;
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    //A folder that can't be listed is shown without its sub folders...
+                }
+                if (hasSubDirectories)
                 {
                     node = CompleteTree(subDirectory);
                 }
