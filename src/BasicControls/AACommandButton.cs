@@ -394,7 +394,7 @@ namespace TA.CustomControls
 						this.ClientRectangle.Y + 1,this.ClientRectangle.Width - 6,this.ClientRectangle.Height - 2),Color.Gray, Color.Gray);
 				}//if
 			}//try
-			catch{this.Refresh();}
+			catch{}
 
 		}//OnPaint
 

@@ -181,7 +181,7 @@ namespace TA.CustomControls
 					DrawRoundedRectangle(g,new System.Drawing.Rectangle(this.xPosition,this.yPosition,this.Width - (this.xPosition*2),this.Height - (this.yPosition*2)),0,p);
 				}//else
 			}//try
-			catch{this.Refresh();}
+			catch{}
 			finally
 			{
 				//Dispose object..

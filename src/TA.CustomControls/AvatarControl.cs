@@ -165,7 +165,6 @@ namespace TA.CustomControls
             }
             catch (Exception)
             {
-                this.Invalidate();
             }
         }
 

@@ -7,6 +7,36 @@ namespace TA.CustomControls.Tests
 {
     public class AvatarControlTests
     {
+        private class CountingAvatar : AvatarControl
+        {
+            public int Paints;
+
+            protected override void OnPaint(PaintEventArgs pe)
+            {
+                Paints++;
+                base.OnPaint(pe);
+            }
+        }
+
+        [Fact]
+        public void APaintThatFailsIsNotRepeated()
+        {
+            using (var form = new Form())
+            using (var avatar = new CountingAvatar())
+            {
+                form.Controls.Add(avatar);
+                form.Show();
+                using (var image = new Bitmap(10, 10))
+                {
+                    avatar.Image = image;
+                }
+                avatar.Refresh();
+                Assert.Equal(1, avatar.Paints);
+                avatar.Update();
+                Assert.Equal(1, avatar.Paints);
+            }
+        }
+
         [Fact]
         public void MouseDownRecordsTheClickPoint()
         {
