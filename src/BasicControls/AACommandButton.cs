@@ -80,7 +80,7 @@ namespace TA.CustomControls
 				//Set tooltip text..
 				this.toolTipText = value;
 				//Set tooltip..
-				if(this.toolTipText != string.Empty){this.buttonToolTip.SetToolTip(this , this.toolTipText);}
+				this.buttonToolTip.SetToolTip(this , this.toolTipText);
 			}//Set
 
 			get{return toolTipText;}
@@ -375,7 +375,7 @@ namespace TA.CustomControls
 					DrawBackground(g);
 				}//else
 				//Check text..
-				if(!String.IsNullOrEmpty(this.ButtonText))
+				if(!String.IsNullOrEmpty(this.Text))
 				{
 					//Write text..
 					DrawButtonText(g);
@@ -439,6 +439,9 @@ namespace TA.CustomControls
 			graphics.FillPath(gradientBrush , gp);
 			//Draw border..
 			graphics.DrawPath(borderPen , gp);
+			borderPen.Dispose();
+			gp.Dispose();
+			gradientBrush.Dispose();
 
 		}//DrawBackground
 
@@ -484,7 +487,7 @@ namespace TA.CustomControls
 			//Foreground color..
 			Color textColor;
 			//Check for enable..
-			if(this.Enabled == true || this.ButtonEnabled == true)
+			if(this.Enabled == true && this.ButtonEnabled == true)
 			{
 				//Set color..
 				textColor = this.ForeColor;
@@ -507,6 +510,7 @@ namespace TA.CustomControls
 
 			//Draw string..
 			graphics.DrawString(this.Text , this.Font , textBrush , textPoint);
+			textBrush.Dispose();
 		}//DrawButtonText
 
 		#endregion
@@ -702,6 +706,7 @@ namespace TA.CustomControls
 				{
 					components.Dispose();
 				}//if
+				this.buttonToolTip.Dispose();
 			}
 			base.Dispose( disposing );
 		}//Dispose
