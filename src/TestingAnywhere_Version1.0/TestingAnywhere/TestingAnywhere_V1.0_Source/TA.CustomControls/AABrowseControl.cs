@@ -28,7 +28,7 @@ namespace TA.CustomControls
         private ToolTip tip1;
         private string strToolTip;
 
-        private static DialogResult DRSelection;
+        private DialogResult DRSelection;
 
         private AACommandButton txtBrowseButton;
         public AATextBox txtAABrowsePath;
@@ -357,11 +357,8 @@ namespace TA.CustomControls
             set
             {
                 strToolTip = value;
-                if (strToolTip != string.Empty)
-                {
-                    tip1.SetToolTip(txtAABrowsePath, strToolTip);
-                    tip1.SetToolTip(this, strToolTip);
-                }
+                tip1.SetToolTip(txtAABrowsePath, strToolTip);
+                tip1.SetToolTip(this, strToolTip);
             }
         }
         #endregion
@@ -442,19 +439,21 @@ namespace TA.CustomControls
             {
                 DialogResult = DialogResult.OK;
                 SelectedPath = "";
+                string fileNames = "";
                 foreach (string fileName in openBrowse.FileNames)
                 {
-                    SelectedPath += fileName + " | ";
+                    fileNames += fileName + " | ";
                 }
-                if (string.IsNullOrEmpty(SelectedPath) == false)
+                if (string.IsNullOrEmpty(fileNames) == false)
                 {
-                    SelectedPath = SelectedPath.Remove(SelectedPath.Length - 3);
+                    SelectedPath = fileNames.Remove(fileNames.Length - 3);
                 }
             }
             else
             {
                 DialogResult = DialogResult.Cancel;
             }
+            openBrowse.Dispose();
         }
 
         private void NonExistBrowser()
@@ -476,6 +475,7 @@ namespace TA.CustomControls
             {
                 DialogResult = DialogResult.Cancel;
             }
+            sFile.Dispose();
         }
         #endregion
 
@@ -559,6 +559,10 @@ namespace TA.CustomControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tip1.Dispose();
             }
             base.Dispose(disposing);
         }
