@@ -20,6 +20,8 @@ namespace TA.CustomControls
     {
       if (disposing && this.components != null)
         this.components.Dispose();
+      if (disposing)
+        this.toolTip.Dispose();
       base.Dispose(disposing);
     }
 
@@ -93,8 +95,6 @@ namespace TA.CustomControls
       set
       {
         this.toolTipText = value;
-        if (!(this.toolTipText != string.Empty))
-          return;
         this.toolTip.SetToolTip(this, this.toolTipText);
       }
     }
