@@ -338,9 +338,12 @@ namespace TA.CustomControls
         this.aaHeaderPanel1.VersionTextVisible = this.versionTextVisible;
         if (this.versionTextVisible)
         {
-          this.aapPanel.Location = new Point(this.aapPanel.Location.X, this.aapPanel.Location.Y + 9);
-          this.aapPanel.Height -= 9;
-          this.aaHeaderPanel1.Height += 4;
+          if (this.aapPanel.Location.Y == 39)
+          {
+            this.aapPanel.Location = new Point(this.aapPanel.Location.X, this.aapPanel.Location.Y + 9);
+            this.aapPanel.Height -= 9;
+            this.aaHeaderPanel1.Height += 4;
+          }
         }
         else
         {

@@ -73,7 +73,7 @@ namespace TA.CustomControls
         /// <summary>
         /// Member variable for tab index of Cancel button
         /// </summary>
-        private int cancelTabIndex;
+        private int cancelTabIndex = 1;
         [Category("Testing Anywhere Properties"),
         Description("Set tab index of Cancel button..")]
         public int CancelTabIndex
