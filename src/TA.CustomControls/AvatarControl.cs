@@ -162,6 +162,7 @@ namespace TA.CustomControls
                         }
                     }
                 }
+                pen.Dispose();
             }
             catch (Exception)
             {
