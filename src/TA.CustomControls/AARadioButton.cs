@@ -119,6 +119,7 @@ namespace TA.CustomControls
             foreach (Control con in this.Controls)
             {
                 this.Controls.Remove(con);
+                con.Dispose();
             }
 
             TableLayoutPanel tableLayoutPanel1 = new TableLayoutPanel();
@@ -154,7 +155,7 @@ namespace TA.CustomControls
                         }
                         else
                         {
-                            radioButton.Text = "Option no ";
+                            radioButton.Text = "Option no " + (radioctrlCount + 1);
                         }
 
                         radioButton.Font = _Font;

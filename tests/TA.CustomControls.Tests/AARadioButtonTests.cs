@@ -32,7 +32,7 @@ namespace TA.CustomControls.Tests
                 var layout = (TableLayoutPanel)control.Controls.Cast<Control>().Single();
                 Assert.Equal(2, layout.ColumnCount);
                 Assert.Equal(2, layout.RowCount);
-                Assert.Equal(new[] { "Red", "Green", "Option no " }, Buttons(control).Select(b => b.Text));
+                Assert.Equal(new[] { "Red", "Green", "Option no 3" }, Buttons(control).Select(b => b.Text));
                 Assert.Equal(new[] { "rdoCtrl1", "rdoCtrl2", "rdoCtrl3" }, Buttons(control).Select(b => b.Name));
                 Assert.Equal(new[] { 0, 1, 0 }, Buttons(control).Select(b => layout.GetColumn(b)));
             }
@@ -52,7 +52,7 @@ namespace TA.CustomControls.Tests
                 Assert.Equal("rdoCtrl2", control.SelectedItem);
                 Assert.Equal(new[] { false, true, false }, Buttons(control).Select(b => b.Checked));
 
-                control.SelectedValue = "Option no ";
+                control.SelectedValue = "Option no 3";
                 Assert.Equal(3, control.SelectedItemIndex);
                 Assert.Equal("rdoCtrl3", control.SelectedItem);
                 Assert.Equal(new[] { false, false, true }, Buttons(control).Select(b => b.Checked));
