@@ -98,10 +98,7 @@ namespace TELLAVEL.CustomControls
             set
             {
                 _ToolTip = value;
-                if (_ToolTip != string.Empty)
-                {
-                    OToolTip.SetToolTip(this, _ToolTip);
-                }
+                OToolTip.SetToolTip(this, _ToolTip);
             }
         }
         #endregion..
@@ -122,7 +119,7 @@ namespace TELLAVEL.CustomControls
             {
                 Form OParentForm = new Form();
                 OParentForm = (Form)F2Form;
-                if (!string.IsNullOrEmpty(OParentForm.ToString()))
+                if (!OParentForm.IsDisposed && !string.IsNullOrEmpty(OParentForm.ToString()))
                 {
                     OParentForm.Show();
                 }
@@ -143,6 +140,10 @@ namespace TELLAVEL.CustomControls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                OToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
