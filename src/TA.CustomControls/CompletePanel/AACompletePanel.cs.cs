@@ -454,6 +454,7 @@ namespace TA.CustomControls
     {
       this.exampleVisible = true;
       this.howToUseVisible = true;
+      this.cancelTabIndex = 1;
       this.isRoundedPanel = true;
       this.innerPanelColor = Color.FromArgb(238, 238, 230);
       this.outerBorderColor = Color.FromArgb(190, 190, 160);
