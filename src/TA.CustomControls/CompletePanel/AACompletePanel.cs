@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using Licensing;
 
@@ -12,11 +11,21 @@ namespace TA.CustomControls
   [LicenseProvider(typeof (CipherLicenseProvider))]
   public class AACompletePanel : UserControl
   {
-    private EventHandler howToUseClick;
-    private EventHandler examplesClick;
-    private EventHandler saveClick;
-    private EventHandler cancelClick;
-    private EventHandler helpClick;
+    [Category("Testing Anywhere Events")]
+    [Description("Click event of How To Use ? Link..")]
+    public event EventHandler OnHowToUseClick;
+    [Description("Click Event of Example Link..")]
+    [Category("Testing Anywhere Events")]
+    public event EventHandler OnExamplesClick;
+    [Category("Testing Anywhere Events")]
+    [Description("Click event of Save Button..")]
+    public event EventHandler OnSaveClick;
+    [Category("Testing Anywhere Events")]
+    [Description("Click event of Cancel..")]
+    public event EventHandler OnCancelClick;
+    [Category("Testing Anywhere Events")]
+    [Description("Click event of Help Button..")]
+    public event EventHandler OnHelpClick;
     private string headerText;
     private bool roundedHelp;
     private AACompletePanel.MouseSymbol mousePointer;
@@ -36,156 +45,6 @@ namespace TA.CustomControls
     private AAPanel aapPanel;
     public AAFooterPanel aaFooterPanel;
     public AAHeaderPanel aaHeaderPanel1;
-
-    [Category("Testing Anywhere Events")]
-    [Description("Click event of How To Use ? Link..")]
-    public event EventHandler OnHowToUseClick
-    {
-      add
-      {
-        EventHandler eventHandler1 = this.howToUseClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.howToUseClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-      remove
-      {
-        EventHandler eventHandler1 = this.howToUseClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.howToUseClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-    }
-
-    [Description("Click Event of Example Link..")]
-    [Category("Testing Anywhere Events")]
-    public event EventHandler OnExamplesClick
-    {
-      add
-      {
-        EventHandler eventHandler1 = this.examplesClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.examplesClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-      remove
-      {
-        EventHandler eventHandler1 = this.examplesClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.examplesClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-    }
-
-    [Category("Testing Anywhere Events")]
-    [Description("Click event of Save Button..")]
-    public event EventHandler OnSaveClick
-    {
-      add
-      {
-        EventHandler eventHandler1 = this.saveClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.saveClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-      remove
-      {
-        EventHandler eventHandler1 = this.saveClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.saveClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-    }
-
-    [Category("Testing Anywhere Events")]
-    [Description("Click event of Cancel..")]
-    public event EventHandler OnCancelClick
-    {
-      add
-      {
-        EventHandler eventHandler1 = this.cancelClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.cancelClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-      remove
-      {
-        EventHandler eventHandler1 = this.cancelClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.cancelClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-    }
-
-    [Category("Testing Anywhere Events")]
-    [Description("Click event of Help Button..")]
-    public event EventHandler OnHelpClick
-    {
-      add
-      {
-        EventHandler eventHandler1 = this.helpClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.helpClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-      remove
-      {
-        EventHandler eventHandler1 = this.helpClick;
-        EventHandler eventHandler2;
-        do
-        {
-          eventHandler2 = eventHandler1;
-          EventHandler eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, value);
-          eventHandler1 = Interlocked.CompareExchange<EventHandler>(ref this.helpClick, eventHandler3, eventHandler2);
-        }
-        while (eventHandler1 != eventHandler2);
-      }
-    }
 
     [Description("Set Header Text of the form header..")]
     [Category("Testing Anywhere Properties")]
@@ -487,7 +346,7 @@ namespace TA.CustomControls
 
     private void aaHeaderPanel1_OnHowToUseClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.howToUseClick;
+      EventHandler eventHandler = this.OnHowToUseClick;
       if (eventHandler == null)
         return;
       eventHandler(sender, e);
@@ -495,14 +354,14 @@ namespace TA.CustomControls
 
     private void aaFooterPanel_OnSaveClick(object sender, EventArgs e)
     {
-      if (this.saveClick == null)
+      if (this.OnSaveClick == null)
         return;
-      this.saveClick(sender, e);
+      this.OnSaveClick(sender, e);
     }
 
     private void aaHeaderPanel1_OnExamplesClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.examplesClick;
+      EventHandler eventHandler = this.OnExamplesClick;
       if (eventHandler == null)
         return;
       eventHandler(sender, e);
@@ -510,7 +369,7 @@ namespace TA.CustomControls
 
     private void aaFooterPanel_OnCancelClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.cancelClick;
+      EventHandler eventHandler = this.OnCancelClick;
       if (eventHandler == null)
         return;
       eventHandler(sender, e);
@@ -518,7 +377,7 @@ namespace TA.CustomControls
 
     private void aaHeaderPanel1_OnHelpClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.helpClick;
+      EventHandler eventHandler = this.OnHelpClick;
       if (eventHandler == null)
         return;
       eventHandler(sender, e);
