@@ -206,8 +206,7 @@ namespace TA.CustomControls
         }
         else
         {
-          Point location = this.aapPanel.Location;
-          if (location.Y != 39)
+          if (this.aapPanel.Location.Y != 39)
           {
             this.aapPanel.Location = new Point(this.aapPanel.Location.X, this.aapPanel.Location.Y - 9);
             this.aapPanel.Height += 9;
@@ -346,10 +345,9 @@ namespace TA.CustomControls
 
     private void aaHeaderPanel1_OnHowToUseClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.OnHowToUseClick;
-      if (eventHandler == null)
+      if (this.OnHowToUseClick == null)
         return;
-      eventHandler(sender, e);
+      this.OnHowToUseClick(sender, e);
     }
 
     private void aaFooterPanel_OnSaveClick(object sender, EventArgs e)
@@ -361,26 +359,23 @@ namespace TA.CustomControls
 
     private void aaHeaderPanel1_OnExamplesClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.OnExamplesClick;
-      if (eventHandler == null)
+      if (this.OnExamplesClick == null)
         return;
-      eventHandler(sender, e);
+      this.OnExamplesClick(sender, e);
     }
 
     private void aaFooterPanel_OnCancelClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.OnCancelClick;
-      if (eventHandler == null)
+      if (this.OnCancelClick == null)
         return;
-      eventHandler(sender, e);
+      this.OnCancelClick(sender, e);
     }
 
     private void aaHeaderPanel1_OnHelpClick(object sender, EventArgs e)
     {
-      EventHandler eventHandler = this.OnHelpClick;
-      if (eventHandler == null)
+      if (this.OnHelpClick == null)
         return;
-      eventHandler(sender, e);
+      this.OnHelpClick(sender, e);
     }
 
     protected override void Dispose(bool disposing)
