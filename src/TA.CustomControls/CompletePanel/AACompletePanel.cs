@@ -28,7 +28,7 @@ namespace TA.CustomControls
     public event EventHandler OnHelpClick;
     private string headerText;
     private bool roundedHelp;
-    private AACompletePanel.MouseSymbol mousePointer;
+    private MouseSymbol mousePointer;
     private string versionText;
     private bool versionTextVisible;
     private bool exampleVisible;
@@ -94,7 +94,7 @@ namespace TA.CustomControls
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Category("Testing Anywhere Properties")]
     [Description("Set Hand to show Hand when mouse over else set Normal..")]
-    public AACompletePanel.MouseSymbol MousePointer
+    public MouseSymbol MousePointer
     {
       get
       {
@@ -105,11 +105,11 @@ namespace TA.CustomControls
         this.mousePointer = value;
         switch (this.mousePointer)
         {
-          case AACompletePanel.MouseSymbol.Normal:
+          case MouseSymbol.Normal:
           default:
             this.aaFooterPanel.MousePointer = AAFooterPanel.MouseSymbol.Normal;
             break;
-          case AACompletePanel.MouseSymbol.Hand:
+          case MouseSymbol.Hand:
             this.aaFooterPanel.MousePointer = AAFooterPanel.MouseSymbol.Hand;
             break;
         }
