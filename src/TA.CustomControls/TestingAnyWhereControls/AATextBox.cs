@@ -117,11 +117,9 @@ namespace TA.CustomControls
     {
       if (e.KeyCode != Keys.F2 || !this.EnableF2Support || this.F2Form == null)
         return;
-      Form form = new Form();
-      Form obj1 = (Form) this.F2Form;
-      if (obj1.IsDisposed || string.IsNullOrEmpty(obj1.ToString()))
+      Form form = (Form) this.F2Form;
+      if (form.IsDisposed || string.IsNullOrEmpty(form.ToString()))
         return;
-      form = obj1;
       form.Show();
     }
 
