@@ -117,8 +117,7 @@ namespace TELLAVEL.CustomControls
             }
             if (F2Form != null)
             {
-                Form OParentForm = new Form();
-                OParentForm = (Form)F2Form;
+                Form OParentForm = (Form)F2Form;
                 if (!OParentForm.IsDisposed && !string.IsNullOrEmpty(OParentForm.ToString()))
                 {
                     OParentForm.Show();
