@@ -122,16 +122,15 @@ namespace TA.CustomControls
                 con.Dispose();
             }
 
-            TableLayoutPanel tableLayoutPanel1 = new TableLayoutPanel();
-            tableLayoutPanel1.ColumnCount = SetTotalColumns;
-            tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            tableLayoutPanel1.Name = "pnl1";
-            tableLayoutPanel1.RowCount = (int)Math.Ceiling(Convert.ToDecimal(TotalRadioButtons) / Convert.ToDecimal(SetTotalColumns));
-            tableLayoutPanel1.Size = new System.Drawing.Size(this.Width, this.Height);
-            tableLayoutPanel1.TabIndex = 0;
+            TableLayoutPanel layout = new TableLayoutPanel();
+            layout.ColumnCount = SetTotalColumns;
+            layout.Dock = System.Windows.Forms.DockStyle.Fill;
+            layout.Location = new System.Drawing.Point(0, 0);
+            layout.Name = "pnl1";
+            layout.RowCount = (int)Math.Ceiling(Convert.ToDecimal(TotalRadioButtons) / Convert.ToDecimal(SetTotalColumns));
+            layout.Size = new System.Drawing.Size(this.Width, this.Height);
+            layout.TabIndex = 0;
 
-            TableLayoutPanel layout = tableLayoutPanel1;
             layout.Parent = this;
             int k = 0;
             int radioctrlCount = 0;
@@ -142,12 +141,11 @@ namespace TA.CustomControls
                 {
                     if (radioctrlCount < TotalRadioButtons)
                     {
-                        RadioButton radioButton1 = new RadioButton();
-                        radioButton1.Name = "rdoCtrl" + (radioctrlCount + 1);
-                        radioButton1.AutoSize = true;
-                        radioButton1.TabStop = true;
+                        RadioButton radioButton = new RadioButton();
+                        radioButton.Name = "rdoCtrl" + (radioctrlCount + 1);
+                        radioButton.AutoSize = true;
+                        radioButton.TabStop = true;
 
-                        RadioButton radioButton = radioButton1;
                         if (k < SetRadioCaption.Length && SetRadioCaption[k] != "")
                         {
                             radioButton.Text = SetRadioCaption[k];
@@ -274,10 +272,7 @@ namespace TA.CustomControls
 
         public void EnableDisable(int radioButtonIndex, bool flag)
         {
-            int[] list3;
-            int[] list2 = new[] { radioButtonIndex };
-            list3 = list2;
-            EnableDisable(list3, flag);
+            EnableDisable(new[] { radioButtonIndex }, flag);
         }
 
         protected override void Dispose(bool disposing)
