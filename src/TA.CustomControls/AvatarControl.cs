@@ -59,8 +59,7 @@ namespace TA.CustomControls
             get { return _HighlightedRectangle; }
             set 
             { 
-                Rectangle newValue = new Rectangle(value.X, value.Y, value.Width - 2, value.Height - 2);
-                _HighlightedRectangle = newValue;
+                _HighlightedRectangle = new Rectangle(value.X, value.Y, value.Width - 2, value.Height - 2);
                 this.Invalidate();
             }
         }
@@ -135,7 +134,6 @@ namespace TA.CustomControls
 
                 if (HighLighObject)
                 {
-                    Rectangle testRect = HighlightedRectangle;
                     gObj.DrawRectangle(pen, HighlightedRectangle);
                 }
 
