@@ -105,9 +105,9 @@ namespace TELLAVEL.CustomControls
 
         #region "Events..."
 
-        private void _AACombobox_KeyDown(object e, System.Windows.Forms.KeyEventArgs g)
+        private void AACombobox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (g.KeyCode != Keys.F2)
+            if (e.KeyCode != Keys.F2)
             {
                 return;
             }
@@ -151,7 +151,7 @@ namespace TELLAVEL.CustomControls
         {
             this.SuspendLayout();
             this.IntegralHeight = false;
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(_AACombobox_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(AACombobox_KeyDown);
             this.ResumeLayout(false);
         }
 
