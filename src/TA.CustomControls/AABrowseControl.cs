@@ -30,7 +30,7 @@ namespace TA.CustomControls
 
         private DialogResult DRSelection;
 
-        private AACommandButton txtBrowseButton;
+        private AACommandButton btnBrowse;
         public AATextBox txtAABrowsePath;
         #endregion
 
@@ -76,7 +76,7 @@ namespace TA.CustomControls
             set
             {
                 buttonText = value;
-                txtBrowseButton.ButtonText = buttonText;
+                btnBrowse.ButtonText = buttonText;
             }
         }
 
@@ -96,9 +96,9 @@ namespace TA.CustomControls
                 }
                 else
                 {
-                    buttonFont = txtBrowseButton.ButtonTextFont;
+                    buttonFont = btnBrowse.ButtonTextFont;
                 }
-                txtBrowseButton.ButtonTextFont = buttonFont;
+                btnBrowse.ButtonTextFont = buttonFont;
             }
         }
 
@@ -113,7 +113,7 @@ namespace TA.CustomControls
             set
             {
                 isButtonEnable = value;
-                txtBrowseButton.ButtonEnabled = isButtonEnable;
+                btnBrowse.ButtonEnabled = isButtonEnable;
             }
         }
 
@@ -132,11 +132,11 @@ namespace TA.CustomControls
                 switch (mousePointer)
                 {
                     case MouseSymbol.Hand:
-                        txtBrowseButton.MousePointer = AACommandButton.MouseSymbol.Hand;
+                        btnBrowse.MousePointer = AACommandButton.MouseSymbol.Hand;
                         break;
 
                     case MouseSymbol.Normal:
-                        txtBrowseButton.MousePointer = AACommandButton.MouseSymbol.Normal;
+                        btnBrowse.MousePointer = AACommandButton.MouseSymbol.Normal;
                         break;
 
                     default:
@@ -343,9 +343,9 @@ namespace TA.CustomControls
             set
             {
                 buttonWidth = value;
-                txtBrowseButton.Width = buttonWidth;
-                txtAABrowsePath.Width = this.Width - txtBrowseButton.Width - 4;
-                txtBrowseButton.Location = new System.Drawing.Point(txtAABrowsePath.Width + 4, txtBrowseButton.Location.Y);
+                btnBrowse.Width = buttonWidth;
+                txtAABrowsePath.Width = this.Width - btnBrowse.Width - 4;
+                btnBrowse.Location = new System.Drawing.Point(txtAABrowsePath.Width + 4, btnBrowse.Location.Y);
             }
         }
 
@@ -500,8 +500,8 @@ namespace TA.CustomControls
                     this.Width = 250;
                 }
             }
-            txtAABrowsePath.Width = this.Size.Width - txtBrowseButton.Width - 4;
-            txtBrowseButton.Location = new System.Drawing.Point(txtAABrowsePath.Width + 4, 1);
+            txtAABrowsePath.Width = this.Size.Width - btnBrowse.Width - 4;
+            btnBrowse.Location = new System.Drawing.Point(txtAABrowsePath.Width + 4, 1);
         }
 
         private void btnButton_Click(object sender, EventArgs e)
@@ -572,31 +572,31 @@ namespace TA.CustomControls
         #region IntializeComponent
         private void InitializeComponent()
         {
-            this.txtBrowseButton = new AACommandButton();
+            this.btnBrowse = new AACommandButton();
             this.txtAABrowsePath = new AATextBox();
             this.SuspendLayout();
             // 
-            // txtBrowseButton
+            // btnBrowse
             // 
-            this.txtBrowseButton.BackColor = System.Drawing.Color.FromArgb(238, 238, 230);
-            this.txtBrowseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtBrowseButton.ButtonBackGroundImage = null;
-            this.txtBrowseButton.ButtonDisableImage = null;
-            this.txtBrowseButton.ButtonEnabled = true;
-            this.txtBrowseButton.ButtonText = "...";
-            this.txtBrowseButton.ButtonTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtBrowseButton.Cursor = System.Windows.Forms.Cursors.Default;
-            this.txtBrowseButton.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtBrowseButton.IsDefault = false;
-            this.txtBrowseButton.Location = new System.Drawing.Point(242, 1);
-            this.txtBrowseButton.MousePointer = AACommandButton.MouseSymbol.Normal;
-            this.txtBrowseButton.Name = "txtBrowseButton";
-            this.txtBrowseButton.Size = new System.Drawing.Size(68, 21);
-            this.txtBrowseButton.TabIndex = 1;
-            this.txtBrowseButton.Text = "...";
-            this.txtBrowseButton.ToolTip = "";
-            this.txtBrowseButton.UseVisualStyleBackColor = false;
-            this.txtBrowseButton.OnButtonClick += new System.EventHandler(btnButton_Click);
+            this.btnBrowse.BackColor = System.Drawing.Color.FromArgb(238, 238, 230);
+            this.btnBrowse.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnBrowse.ButtonBackGroundImage = null;
+            this.btnBrowse.ButtonDisableImage = null;
+            this.btnBrowse.ButtonEnabled = true;
+            this.btnBrowse.ButtonText = "...";
+            this.btnBrowse.ButtonTextFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnBrowse.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnBrowse.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnBrowse.IsDefault = false;
+            this.btnBrowse.Location = new System.Drawing.Point(242, 1);
+            this.btnBrowse.MousePointer = AACommandButton.MouseSymbol.Normal;
+            this.btnBrowse.Name = "txtBrowseButton";
+            this.btnBrowse.Size = new System.Drawing.Size(68, 21);
+            this.btnBrowse.TabIndex = 1;
+            this.btnBrowse.Text = "...";
+            this.btnBrowse.ToolTip = "";
+            this.btnBrowse.UseVisualStyleBackColor = false;
+            this.btnBrowse.OnButtonClick += new System.EventHandler(btnButton_Click);
             // 
             // txtAABrowsePath
             // 
@@ -620,7 +620,7 @@ namespace TA.CustomControls
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(238, 238, 230);
-            this.Controls.Add(this.txtBrowseButton);
+            this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.txtAABrowsePath);
             this.Name = "AABrowseControl";
             this.Size = new System.Drawing.Size(312, 23);
