@@ -65,7 +65,7 @@ namespace TELLAVEL.CustomControls
             // 
             // AALabel
             // 
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(230)))));
+            this.BackColor = System.Drawing.Color.FromArgb(238, 238, 230);
             this.Font = new System.Drawing.Font(ProcessMemory.MemoryPatcher.LoadEncryptedString(2684), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ForeColor = System.Drawing.Color.Black;
             this.Size = new System.Drawing.Size(116, 88);
