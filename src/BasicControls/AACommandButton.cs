@@ -409,8 +409,7 @@ namespace TA.CustomControls
 		{
 			//Get button rectangle..
 			Rectangle buttonRect;
-			Rectangle clientRect = this.ClientRectangle;
-			buttonRect = new Rectangle(clientRect.X , this.ClientRectangle.Y , 
+			buttonRect = new Rectangle(this.ClientRectangle.X , this.ClientRectangle.Y , 
 				this.ClientRectangle.Width - 1 , this.ClientRectangle.Height - 1);
 
 			//Use of anti aliase..
@@ -456,8 +455,7 @@ namespace TA.CustomControls
 		{
 			//Get rectangle..
 			Rectangle imageRect;
-			Rectangle clientRect = this.ClientRectangle;
-			imageRect = new Rectangle(clientRect.X , this.ClientRectangle.Y , 
+			imageRect = new Rectangle(this.ClientRectangle.X , this.ClientRectangle.Y , 
 				this.ClientRectangle.Width , this.ClientRectangle.Height);
 
 			//Check for button enable and disable image..
