@@ -8,8 +8,8 @@ namespace Runtime.Bootstrap
 
         /// <summary>
         /// Loads the library's string table once; later calls do nothing..
-        /// StringTable.bin keeps the byte offsets of the original table, whose entries
-        /// before offset 2510 are missing and left zero..
+        /// StringTable.bin keeps each string at the byte offset its callers name; the bytes
+        /// before offset 2510 are left zero..
         /// </summary>
         internal static void Initialize()
         {

@@ -6,7 +6,7 @@ namespace Runtime.Metadata
     internal static class MetadataResolver
     {
         /// <summary>
-        /// Returns the handle of the class that a TypeDef token of the original build names..
+        /// Returns the handle of the class that a TypeDef token names..
         /// </summary>
         internal static RuntimeTypeHandle GetTypeHandle(int token)
         {
