@@ -504,7 +504,7 @@ namespace TA.CustomControls
             btnBrowse.Location = new System.Drawing.Point(txtAABrowsePath.Width + 4, 1);
         }
 
-        private void btnButton_Click(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             if (DialogType == BrowseOption.FileBrowser)
             {
@@ -596,7 +596,7 @@ namespace TA.CustomControls
             this.btnBrowse.Text = "...";
             this.btnBrowse.ToolTip = "";
             this.btnBrowse.UseVisualStyleBackColor = false;
-            this.btnBrowse.OnButtonClick += new System.EventHandler(btnButton_Click);
+            this.btnBrowse.OnButtonClick += new System.EventHandler(btnBrowse_Click);
             // 
             // txtAABrowsePath
             // 
