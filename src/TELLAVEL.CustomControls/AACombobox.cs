@@ -117,10 +117,10 @@ namespace TELLAVEL.CustomControls
             }
             if (F2Form != null)
             {
-                Form OParentForm = (Form)F2Form;
-                if (!OParentForm.IsDisposed && !string.IsNullOrEmpty(OParentForm.ToString()))
+                Form form = (Form)F2Form;
+                if (!form.IsDisposed && !string.IsNullOrEmpty(form.ToString()))
                 {
-                    OParentForm.Show();
+                    form.Show();
                 }
             }
 
