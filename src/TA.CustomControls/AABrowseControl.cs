@@ -25,7 +25,7 @@ namespace TA.CustomControls
         private int buttonWidth;
         private bool allowNonExistFile = false;
 
-        private ToolTip tip1;
+        private ToolTip toolTip;
         private string strToolTip;
 
         private DialogResult DRSelection;
@@ -357,8 +357,8 @@ namespace TA.CustomControls
             set
             {
                 strToolTip = value;
-                tip1.SetToolTip(txtAABrowsePath, strToolTip);
-                tip1.SetToolTip(this, strToolTip);
+                toolTip.SetToolTip(txtAABrowsePath, strToolTip);
+                toolTip.SetToolTip(this, strToolTip);
             }
         }
         #endregion
@@ -369,7 +369,7 @@ namespace TA.CustomControls
             buttonText = "...";
             selectedPath = string.Empty;
             isButtonEnable = true;
-            tip1 = new ToolTip();
+            toolTip = new ToolTip();
             strToolTip = string.Empty;
             InitializeComponent();
         }
@@ -562,7 +562,7 @@ namespace TA.CustomControls
             }
             if (disposing)
             {
-                tip1.Dispose();
+                toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
